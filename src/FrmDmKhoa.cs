@@ -273,6 +273,14 @@ namespace DmKhoa
                 }
                 strs = strs + "Mã Medisoft: [" + sMa_Medisoft_Truoc + "->" + sMa_Medisoft_Sau + "]";
             }
+            if (sMaCV2348_Truoc != sMaCV2348_Sau)
+            {
+                if (strs != "")
+                {
+                    strs += ";";
+                }
+                strs = strs + "Mã công văn 2348: [" + sMaCV2348_Truoc + "->" + sMaCV2348_Sau + "]";
+            }
             if (sManv_truongkhoa_Truoc != sManv_truongkhoa_Sau)
             {
                 if (strs != "")
@@ -1841,6 +1849,7 @@ namespace DmKhoa
             // print
             // 
             this.print.FitColumns = Janus.Windows.GridEX.FitColumnsMode.Zooming;
+            this.print.GridEX = this.dgDmKhoa;
             this.print.PageHeaderCenter = "DANH SÁCH KHOA ";
             this.print.PageHeaderFormatStyle.FontBold = Janus.Windows.GridEX.TriState.True;
             // 
