@@ -86,15 +86,9 @@ namespace DmKhoa.Tests
             Assert.Equal(0, Grid.RowCount);
             Assert.Equal("", Box("txtMaNhom").Text);
 
-            Run(() => All<Button>(Box("txtValue")).PerformClick(), null);
+            Run(() => Box("txtValue").Controls.OfType<Button>().Single().PerformClick(), null);
             Assert.Equal("", Box("txtValue").Text);
             Assert.Equal(3, Grid.RowCount);
-        }
-
-        private static T All<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls) if (c is T) return (T)c;
-            return null;
         }
 
         private void Fill(string code, string name, string shortName)
