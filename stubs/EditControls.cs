@@ -138,16 +138,24 @@ namespace Janus.Windows.GridEX.EditControls
         {
             e.DrawBackground();
             if (e.Index < 0) return;
-            var row = (DataRowView)Items[e.Index];
-            var shown = (e.State & DrawItemState.ComboBoxEdit) != 0 || columns.Length == 0
-                ? new[] { GridEXColumn.Create(DisplayMember, "", e.Bounds.Width, false) } : columns;
-            int x = e.Bounds.X;
-            foreach (var column in shown)
+            // The box shows the display member; the open list shows the layout's columns.
+            if ((e.State & DrawItemState.ComboBoxEdit) != 0 || columns.Length == 0)
             {
-                var cell = new Rectangle(x, e.Bounds.Y, column.Width, e.Bounds.Height);
-                TextRenderer.DrawText(e.Graphics, Convert.ToString(row[column.Key]), e.Font, cell, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+                DrawCell(e, GetItemText(Items[e.Index]), e.Bounds);
+                return;
+            }
+            var row = (DataRowView)Items[e.Index];
+            int x = e.Bounds.X;
+            foreach (var column in columns)
+            {
+                DrawCell(e, Convert.ToString(row[column.Key]), new Rectangle(x, e.Bounds.Y, column.Width, e.Bounds.Height));
                 x += column.Width;
             }
+        }
+
+        private static void DrawCell(DrawItemEventArgs e, string text, Rectangle cell)
+        {
+            TextRenderer.DrawText(e.Graphics, text, e.Font, cell, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
         }
 
         public void BeginInit() { }
