@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.Common.Layouts;
 
@@ -135,6 +136,9 @@ namespace Janus.Windows.GridEX
             set
             {
                 var table = value as DataTable;
+                // Handled before the binding's own handler, which under Mono refreshes the bound
+                // controls from its old position before moving it into a list that has shrunk.
+                if (table != null) table.DefaultView.ListChanged += (sender, e) => KeepRowInList();
                 if (Columns.Count == 0 && table != null)
                     foreach (DataColumn c in table.Columns)
                         Columns.Add(GridEXColumn.Create(c.ColumnName, c.ColumnName, 100, false));
@@ -155,6 +159,12 @@ namespace Janus.Windows.GridEX
         {
             get { return Manager == null ? -1 : Manager.Position; }
             set { if (Manager != null) Manager.Position = value; }
+        }
+
+        private void KeepRowInList()
+        {
+            if (Manager != null && Manager.Position >= Manager.Count)
+                typeof(CurrencyManager).GetField("listposition", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Manager, Manager.Count - 1);
         }
 
         public GridEXRow GetRow(int index)

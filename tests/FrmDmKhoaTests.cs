@@ -73,6 +73,7 @@ namespace DmKhoa.Tests
         [Fact]
         public void Search_filters_by_the_chosen_column_and_its_button_clears_it()
         {
+            Grid.Row = 2;
             Box("txtValue").Text = "ngoại";
             Assert.Equal(1, Grid.RowCount);
             Assert.Equal("K02", Box("txtMaNhom").Text);
