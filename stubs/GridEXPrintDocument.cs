@@ -62,7 +62,7 @@ namespace Janus.Windows.GridEX
                 foreach (var column in columns)
                 {
                     g.DrawRectangle(Pens.Black, x, y, column.Width, font.Height + 6);
-                    g.DrawString(text(column), font, Brushes.Black, new RectangleF(x + 3, y + 3, column.Width - 6, font.Height));
+                    g.DrawString(text(column), font, Brushes.Black, new RectangleF(x + 3, y + 3, column.Width - 6, font.Height + 3));
                     x += column.Width;
                 }
             }
