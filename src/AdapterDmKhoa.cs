@@ -62,10 +62,9 @@ namespace DmKhoa
             LSQL = LSQL + " left join current.dmkhocp cp on cp.khocp = dv.khocp ";
             LSQL = LSQL + " left join current.dmdonvicha dvcha on dvcha.madvcha = dv.madvcha ";
             LSQL = LSQL + " where dv.loaidv = 1 ";
-            // The filter is compared as quoted text against the raw xoa column, while the select
-            // list shows coalesce(dv.xoa,0); rows whose xoa is null never match any value passed
-            // in.
-            LSQL = LSQL + "   and xoa = '" + toSqlText(xoa) + "'";
+            // The filter is compared as quoted text against coalesce(dv.xoa,0), as the select
+            // list shows it, so rows whose xoa is null count as in use.
+            LSQL = LSQL + "   and coalesce(dv.xoa,0) = '" + toSqlText(xoa) + "'";
             LSQL = LSQL + " order by madv ";
             LSQL = LSQL + " ";
             #endregion
@@ -124,10 +123,9 @@ namespace DmKhoa
         {
             try
             {
-                // Upper-cases only the column, so the match depends on pMadv already being in
-                // upper case; a lower-case code deletes nothing.
+                // Both sides are upper-cased, so the code matches whatever its case.
                 String LSQL = "delete from current.dmdonvi " +
-                    " where upper(madv) = {0} ".toVFormat(pMadv.toPgVAR());
+                    " where upper(madv) = upper({0}) ".toVFormat(pMadv.toPgVAR());
                 CmdPgSQL.ExecuteSQL(LSQL);
             }
             catch (Exception ex) { throw ex.newException(new System.Diagnostics.StackFrame().GetMethod(), pMadv); }
@@ -194,7 +192,7 @@ namespace DmKhoa
         }
         public static String GetTendv(String pMadv)
         {
-            // Both sides are upper-cased here, so the lookup ignores case, unlike Delete.
+            // Both sides are upper-cased here, so the lookup ignores case, as Delete does.
             String LSQL = "select tendv " +
                " from current.dmdonvi " +
                " where upper(madv) = upper(" + pMadv.toPgVAR() + ") ";

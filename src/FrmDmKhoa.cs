@@ -36,6 +36,7 @@ namespace DmKhoa
                 else if (status == FormStatus.Them)
                 {
                     btnDmKhoa.ButtonState = ControlButton.CtrlBtnStateEnum.Boqua;
+                    dgDmKhoa.Enabled = false;
                     grpTimKiem.Enabled = false;
                     ReadOnlyControl(false);
                     // Clears the fields because they are still bound to the current grid row.
@@ -482,6 +483,7 @@ namespace DmKhoa
                 diengiai_manv_truongkhoaEditBox.Text = Convert.ToString(frm.resultRow.Cells["hoten"].Value);
                 btnDmKhoa.btnLuu.Focus();
             }
+            frm.Dispose();
         }
         /// <summary>
         /// Type codes 0 to 9, stored as strings because the columns are untyped.

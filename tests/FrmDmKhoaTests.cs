@@ -60,6 +60,10 @@ namespace DmKhoa.Tests
             Assert.Equal("KHOA NGOẠI", Box("txtTenNhom").Text);
             Assert.Equal("", Box("diengiai_manv_truongkhoaEditBox").Text);
             Assert.False(dieuTri.Checked);
+
+            // K03, whose xoa is null, is in use for the adapter's own filtered list too.
+            var inUse = typeof(FrmDmKhoa).Assembly.GetType("DmKhoa.AdapterDmKhoa").GetMethod("GetDsKhoa", new[] { typeof(string) });
+            Assert.Equal(3, ((System.Data.DataTable)inUse.Invoke(null, new object[] { "0" })).Rows.Count);
         }
 
         [Fact]
@@ -104,6 +108,8 @@ namespace DmKhoa.Tests
         {
             Click(form, "btnThem");
             Assert.Equal("", Box("txtMaNhom").Text);
+            // No click on the list may bring another row into the boxes being typed in.
+            Assert.False(Grid.Enabled);
             Fill("K05", "KHOA MẮT 'A'", "MAT");
             Assert.Empty(Click(form, "btnLuu"));
 
@@ -176,6 +182,14 @@ namespace DmKhoa.Tests
             Assert.Equal("Xóa danh mục khoa|Mã khoa : K03", Db("select tacvu || '|' || noidung from current.nhatky"));
             Assert.Equal(2, Grid.RowCount);
             Assert.Equal("K02", Box("txtMaNhom").Text);
+
+            // A code stored in lower case is deleted too.
+            Db("insert into current.dmdonvi (madv, tendv, loaidv, xoa) values ('k06', 'KHOA MỚI', 1, 0)");
+            ShowTab("tabNgungSD");
+            ShowTab("tabSD");
+            SelectRow("k06");
+            Click(form, "btnXoa", "Yes");
+            Assert.Equal("0", Db("select count(*) from current.dmdonvi where madv = 'k06'"));
         }
 
         [Fact]
