@@ -297,11 +297,11 @@ namespace DmKhoa
                 // [1->2])".
                 if (sTenKhoa_Truoc != sTenKhoa_Sau)
                 {
-                    strs = ("Mã khoa [" + txtMaNhom.Text.ToString().Trim() + "] (" + strs + ")");
+                    strs = ("Mã khoa [" + txtMaNhom.Text.Trim() + "] (" + strs + ")");
                 }
                 else
                 {
-                    strs = (sTenKhoa_Truoc + "[" + txtMaNhom.Text.ToString().Trim() + "] (" + strs + ")");
+                    strs = (sTenKhoa_Truoc + "[" + txtMaNhom.Text.Trim() + "] (" + strs + ")");
                 }
             }
             return strs;
@@ -338,7 +338,6 @@ namespace DmKhoa
         /// </summary>
         private void loadData()
         {
-            dtKetQua = new DataTable();
             dtKetQua = AdapterDmKhoa.GetDsKhoa();
             dgDmKhoa.DataSource = dtKetQua;
             bindingDmKhoa(dtKetQua);
