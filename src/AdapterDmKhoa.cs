@@ -245,12 +245,11 @@ namespace DmKhoa
             try
             {
                 // Clear text
-                object[] oParam = { "" };
-                sender.GetType().GetProperty("Text").SetValue(sender, oParam[0], null);
+                sender.GetType().GetProperty("Text").SetValue(sender, "", null);
 
                 // Focus
-                MethodInfo BtmCat_Focus = sender.GetType().GetMethod("Focus");
-                BtmCat_Focus.Invoke(sender, null);
+                MethodInfo focus = sender.GetType().GetMethod("Focus");
+                focus.Invoke(sender, null);
             }
             catch (Exception ex) { throw ex; }
         }
